@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 
-using CommonStatic;
+using static EVLATEC.CommonStatic;
 
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;

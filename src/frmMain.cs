@@ -24,7 +24,7 @@ namespace EVLATEC
         private XmlDocument m_pXml;
         private frmSelectAddress m_pFormSelectAddress;
         // API AppKey
-        private string m_strBaseURL = "https://dapi.kakao.com/v2/local/search/address.xml?query=";
+        private string m_strBaseURL = System.Configuration.ConfigurationManager.AppSettings["AddressSearchURL"];
         /// <summary>
         /// Sent as "KakaoAK &lt;key&gt;" in the Authorization header of every address request.
         /// </summary>
@@ -570,7 +570,7 @@ namespace EVLATEC
                              "&strEndLat=" + txtEndY.Text +
                              "&strEndLng=" + txtEndX.Text;
 
-                pUri = new Uri("http://pricing.example/Service.asmx/GetValueOneTon" + "?" + strParam);
+                pUri = new Uri(System.Configuration.ConfigurationManager.AppSettings["PriceServiceURL"] + "?" + strParam);
                 wReq = (HttpWebRequest)WebRequest.Create(pUri);
                 wReq.Method = "GET";
                 wReq.ContentType = "application/xml";
