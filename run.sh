@@ -43,7 +43,7 @@ mono stubs/WebServices/bin/Debug/net48/WebServices.exe http://127.0.0.1:18080/ &
 web_pid=$!
 for _ in $(seq 30); do (exec 3<>/dev/tcp/127.0.0.1/18080) 2>/dev/null && break; sleep 1; done
 
-export LANG=ko_KR.UTF-8
+export LANG=ko_KR.UTF-8 DOTNET_CLI_UI_LANGUAGE=en
 if [ "$mode" = test ]; then
     xvfb-run -a dotnet test tests/EVLATEC.Tests
 else

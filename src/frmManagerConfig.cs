@@ -9,7 +9,7 @@ namespace EVLATEC
     /// <summary>
     /// The settings of the program's config file, one box each: every appSettings entry (the
     /// service addresses and the signed-in customer) and the database connection. Save writes
-    /// them back to the file; Cancel closes with no change.
+    /// them back to the file, for the program's next start; Cancel closes with no change.
     /// </summary>
     public class frmManagerConfig : DevExpress.XtraEditors.XtraForm
     {
@@ -84,9 +84,6 @@ namespace EVLATEC
 
             m_pConfig.ConnectionStrings.ConnectionStrings["EVLATEC"].ConnectionString = txtConnectionString.Text;
             m_pConfig.Save(ConfigurationSaveMode.Modified);
-            // The settings read from here on come from the saved file.
-            ConfigurationManager.RefreshSection("appSettings");
-            ConfigurationManager.RefreshSection("connectionStrings");
             this.DialogResult = DialogResult.OK;
         }
     }
