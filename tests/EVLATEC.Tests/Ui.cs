@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Collections.Specialized;
 using System.Configuration;
 using System.Data;
 using System.Data.Common;
@@ -48,45 +47,6 @@ namespace EVLATEC.Tests
             }
 
             return (T)pType.GetField(strField, Any).GetValue(pOwner);
-        }
-
-        public static void Set(object pOwner, string strField, object pValue)
-        {
-            pOwner.GetType().GetField(strField, Any).SetValue(pOwner, pValue);
-        }
-
-        /// <summary>
-        /// Gives a setting of the program's config another value until the result is disposed,
-        /// as if the file said so.
-        /// </summary>
-        public static IDisposable Setting(string strKey, string strValue)
-        {
-            NameValueCollection pSettings = ConfigurationManager.AppSettings;
-            PropertyInfo pReadOnly = typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", Any);
-            string strOld = pSettings[strKey];
-            Action<string> pPut = strPut =>
-            {
-                pReadOnly.SetValue(pSettings, false);
-                pSettings[strKey] = strPut;
-                pReadOnly.SetValue(pSettings, true);
-            };
-            pPut(strValue);
-            return new Restore(() => pPut(strOld));
-        }
-
-        sealed class Restore : IDisposable
-        {
-            readonly Action m_pRestore;
-
-            public Restore(Action pRestore)
-            {
-                m_pRestore = pRestore;
-            }
-
-            public void Dispose()
-            {
-                m_pRestore();
-            }
         }
 
         /// <summary>Raises a control's event through its protected OnXxx method, as the control itself does.</summary>
