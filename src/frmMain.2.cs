@@ -75,6 +75,8 @@ namespace EVLATEC
                 txtStartY.Text = string.Empty;
                 cbxCarType.Text = GridViewOrder.GetFocusedRowCellValue("Order_CarType").ToString();
                 cbxCarWeight.Text = GridViewOrder.GetFocusedRowCellValue("Order_CarWeight").ToString();
+                // Index 0 is used only for "독차". Every other value selects index 1.
+                rdoConsolType.SelectedIndex = GridViewOrder.GetFocusedRowCellValue("Order_ConsolType").ToString() == "독차" ? 0 : 1;
                 cbxConsolMeter.Text = GridViewOrder.GetFocusedRowCellValue("Order_ConsolMeter").ToString();
                 cbxConsolTon.Text = GridViewOrder.GetFocusedRowCellValue("Order_ConsolTon").ToString();
                 cbxEndDateHour.Text = GridViewOrder.GetFocusedRowCellValue("Order_EndDateHour").ToString();                
@@ -85,8 +87,6 @@ namespace EVLATEC
                 cbxStartDateMinute.Text = GridViewOrder.GetFocusedRowCellValue("Order_StartDateMinute").ToString();
                 cbxStartDateTimeGubun.Text = GridViewOrder.GetFocusedRowCellValue("Order_StartDateTimeGubun").ToString();
                 rdoStartLiftType.Text = GridViewOrder.GetFocusedRowCellValue("Order_StartLiftType").ToString();
-                // Index 0 is used only for "독차". Every other value selects index 1.
-                rdoConsolType.SelectedIndex = GridViewOrder.GetFocusedRowCellValue("Order_ConsolType").ToString() == "독차" ? 0 : 1;
                 // The date goes through DateTime and back to short-date text in the current
                 // culture, matching the format that later gets saved.
                 dateStartDate.Text = Convert.ToDateTime(GridViewOrder.GetFocusedRowCellValue("Order_StartDate")).ToShortDateString();
