@@ -5,7 +5,9 @@
 //   word of TEXT;
 // - the pricing service: GET /Service.asmx/GetValueOneTon answers <PriceResult> whose first child is
 //   the status: OK, with the straight-line Distance in km between the two coordinates and the Price
-//   of rates.tsv for the car weight and that distance; BAD_COORDINATE or NO_RATE otherwise.
+//   of rates.tsv for the car weight and that distance; BAD_COORDINATE or NO_RATE otherwise. An end
+//   whose coordinates are empty takes them from the addresses.tsv row whose address_name equals that
+//   end's sent address (strStartAddress1 or strEndAddress1); an address it doesn't hold is BAD_COORDINATE.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -114,9 +116,18 @@ namespace WebServices
         {
             double[] pCoordinates = new double[4];
             string[] pNames = { "strStartLat", "strStartLng", "strEndLat", "strEndLng" };
+            string[] pAddressNames = { "strStartAddress1", "strEndAddress1" };
             for (int i = 0; i < pNames.Length; i++)
             {
-                if (!pQuery.ContainsKey(pNames[i]) || !double.TryParse(pQuery[pNames[i]], NumberStyles.Float, CultureInfo.InvariantCulture, out pCoordinates[i]))
+                string strCoordinate = pQuery.ContainsKey(pNames[i]) ? pQuery[pNames[i]] : string.Empty;
+                if (strCoordinate.Length == 0 && pQuery.ContainsKey(pAddressNames[i / 2]))
+                {
+                    // An end sent without coordinates is placed by its address: latitude is y, longitude x.
+                    string[] pRow = m_pAddresses.FirstOrDefault(pAddress => pAddress[0] == pQuery[pAddressNames[i / 2]]);
+                    strCoordinate = pRow == null ? string.Empty : pRow[i % 2 == 0 ? 2 : 1];
+                }
+
+                if (!double.TryParse(strCoordinate, NumberStyles.Float, CultureInfo.InvariantCulture, out pCoordinates[i]))
                 {
                     return new XElement("PriceResult", new XElement("Status", "BAD_COORDINATE"));
                 }
