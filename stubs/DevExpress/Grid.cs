@@ -5,6 +5,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.IO;
@@ -73,11 +74,11 @@ namespace DevExpress.Utils
 
         public string FormatString { get; set; }
 
-        /// <summary>The value as the cell shows it.</summary>
+        /// <summary>The value as the cell shows it: without a format, through its type's converter, as the DataGridView does (a date at midnight is its short date alone).</summary>
         public string GetDisplayText(object value)
         {
             IFormattable pFormattable = value as IFormattable;
-            return FormatType != FormatType.None && pFormattable != null ? pFormattable.ToString(FormatString, null) : Convert.ToString(value);
+            return FormatType != FormatType.None && pFormattable != null ? pFormattable.ToString(FormatString, null) : value == null ? string.Empty : TypeDescriptor.GetConverter(value).ConvertToString(value);
         }
     }
 }
