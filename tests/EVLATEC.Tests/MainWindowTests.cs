@@ -191,6 +191,9 @@ namespace EVLATEC.Tests
                     Assert.Equal(2, pSheet.LastRowNum);
                     Assert.Equal("완료", pSheet.GetRow(2).GetCell(2).StringCellValue);
                     Assert.Equal(30000, pSheet.GetRow(2).GetCell(10).NumericCellValue);
+                    // 하차일 has no display format: the file holds the grid's text, the short date alone.
+                    Assert.Equal(Ui.Table(Control<GridControl>("GridControlOrder")).Rows[1].Cells[4].FormattedValue, pSheet.GetRow(2).GetCell(4).StringCellValue);
+                    Assert.Equal(DateTime.Today.ToShortDateString(), pSheet.GetRow(2).GetCell(4).StringCellValue);
                 }
             }
             finally
@@ -241,12 +244,16 @@ namespace EVLATEC.Tests
         public void ClickingARowLoadsTheOrder()
         {
             Db.AddOrder("접수", DateTime.Today, 12500);
-            Db.AddOrder("대기", DateTime.Today, 33000, strItem: "냉장 식품");
+            int nOrder = Db.AddOrder("대기", DateTime.Today, 33000, strItem: "냉장 식품");
+            Db.Rows("UPDATE TBL_GLORY_TMS_Order SET Order_ConsolType = '혼적', Order_ConsolMeter = '3m', Order_ConsolTon = '2톤' WHERE OrderID = @p0", nOrder);
             Open();
             Click("btnSearch");
             Control<NumericUpDown>("numOrderCount").Value = 5;
+            Assert.Equal(0, Control<RadioGroup>("rdoConsolType").SelectedIndex);
+            Assert.NotEqual("2.5톤", Control<ComboBoxEdit>("cbxCarWeight").Text);
 
-            Ui.Answer(() => Ui.ClickRow(Control<GridControl>("GridControlOrder"), 1), Ui.Press(DialogResult.OK));
+            // The new weight prices the order from its stored addresses, with no message.
+            Assert.Empty(Ui.Answer(() => Ui.ClickRow(Control<GridControl>("GridControlOrder"), 1), Ui.Press(DialogResult.OK)));
 
             Assert.Equal("냉장 식품", Control<TextEdit>("txtItem").Text);
             Assert.Equal("33000", Control<TextEdit>("txtPayChargePrice").Text);
@@ -256,7 +263,11 @@ namespace EVLATEC.Tests
             Assert.Equal("수작업", Control<RadioGroup>("rdoStartLiftType").Text);
             Assert.Equal("크레인", Control<RadioGroup>("rdoEndLiftType").Text);
             Assert.Equal("오후", Control<ComboBoxEdit>("cbxEndDateTimeGubun").Text);
-            Assert.Equal(0, Control<RadioGroup>("rdoConsolType").SelectedIndex);
+            Assert.Equal(1, Control<RadioGroup>("rdoConsolType").SelectedIndex);
+            Assert.Equal("3m", Control<ComboBoxEdit>("cbxConsolMeter").Text);
+            Assert.Equal("2톤", Control<ComboBoxEdit>("cbxConsolTon").Text);
+            Assert.Equal("330.6Km", Control<TextEdit>("txtDistance").Text);
+            Assert.Equal("330000원", Control<TextEdit>("txtPrice").Text);
             Assert.Equal(DateTime.Today.ToShortDateString(), Control<DateEdit>("dateStartDate").Text);
             Assert.Equal(1, Control<NumericUpDown>("numOrderCount").Value);
         }

@@ -65,6 +65,7 @@ namespace EVLATEC.Tests
         {
             Db.AddOrder("접수", DateTime.Today, 12500);
             int nOrderID = Db.AddOrder("접수", DateTime.Today, 20000);
+            Db.Rows("UPDATE TBL_GLORY_TMS_Order SET Order_ConsolType = '혼적', Order_ConsolMeter = '3m', Order_ConsolTon = '2톤' WHERE OrderID = @p0", nOrderID);
             LoadRow(1);
             Control<TextEdit>("txtItem").Text = "변경된 화물";
 
@@ -74,6 +75,7 @@ namespace EVLATEC.Tests
             Assert.Equal(new object[] { "파렛트 10개", "변경된 화물" }, pRows.Select(pRow => pRow["Order_Item"]));
             Assert.Equal(nOrderID, pRows[1]["OrderID"]);
             Assert.Equal(20000, pRows[1]["Pay_ChargePrice"]);
+            Assert.Equal(new object[] { "혼적", "3m", "2톤" }, new[] { "Order_ConsolType", "Order_ConsolMeter", "Order_ConsolTon" }.Select(strField => pRows[1][strField]));
             Assert.Equal("변경된 화물", Orders.GetRowCellValue(1, "Order_Item"));
         }
 
