@@ -91,7 +91,7 @@ namespace EVLATEC
                 }
             }
 
-            private static DbConnection Open()
+            internal static DbConnection Open()
             {
                 ConnectionStringSettings pSettings = ConfigurationManager.ConnectionStrings["EVLATEC"];
                 DbConnection pConnection = DbProviderFactories.GetFactory(pSettings.ProviderName).CreateConnection();

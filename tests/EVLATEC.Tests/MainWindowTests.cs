@@ -244,8 +244,7 @@ namespace EVLATEC.Tests
         public void ClickingARowLoadsTheOrder()
         {
             Db.AddOrder("접수", DateTime.Today, 12500);
-            int nOrder = Db.AddOrder("대기", DateTime.Today, 33000, strItem: "냉장 식품");
-            Db.Rows("UPDATE TBL_GLORY_TMS_Order SET Order_ConsolType = '혼적', Order_ConsolMeter = '3m', Order_ConsolTon = '2톤' WHERE OrderID = @p0", nOrder);
+            Db.AddOrder("대기", DateTime.Today, 33000, strItem: "냉장 식품", strConsolType: "혼적", strConsolMeter: "3m", strConsolTon: "2톤");
             Open();
             Click("btnSearch");
             Control<NumericUpDown>("numOrderCount").Value = 5;

@@ -64,8 +64,7 @@ namespace EVLATEC.Tests
         public void ModifyUpdatesTheFocusedReceivedOrder()
         {
             Db.AddOrder("접수", DateTime.Today, 12500);
-            int nOrderID = Db.AddOrder("접수", DateTime.Today, 20000);
-            Db.Rows("UPDATE TBL_GLORY_TMS_Order SET Order_ConsolType = '혼적', Order_ConsolMeter = '3m', Order_ConsolTon = '2톤' WHERE OrderID = @p0", nOrderID);
+            int nOrderID = Db.AddOrder("접수", DateTime.Today, 20000, strConsolType: "혼적", strConsolMeter: "3m", strConsolTon: "2톤");
             LoadRow(1);
             Control<TextEdit>("txtItem").Text = "변경된 화물";
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Data;
 using System.Data.Common;
 using System.IO;
@@ -119,30 +118,25 @@ namespace EVLATEC.Tests
     {
         public static DataTable Rows(string strQuery, params object[] pValues)
         {
-            ConnectionStringSettings pSettings = ConfigurationManager.ConnectionStrings["EVLATEC"];
-            using (DbConnection pConnection = DbProviderFactories.GetFactory(pSettings.ProviderName).CreateConnection())
+            using (DbConnection pConnection = CommonStatic.DBManager.Open())
+            using (DbCommand pCommand = pConnection.CreateCommand())
             {
-                pConnection.ConnectionString = pSettings.ConnectionString;
-                pConnection.Open();
-                using (DbCommand pCommand = pConnection.CreateCommand())
+                pCommand.CommandText = strQuery;
+                for (int i = 0; i < pValues.Length; i++)
                 {
-                    pCommand.CommandText = strQuery;
-                    for (int i = 0; i < pValues.Length; i++)
-                    {
-                        DbParameter pParameter = pCommand.CreateParameter();
-                        pParameter.ParameterName = "@p" + i;
-                        pParameter.Value = pValues[i];
-                        pCommand.Parameters.Add(pParameter);
-                    }
-
-                    DataTable pTable = new DataTable();
-                    using (DbDataReader pReader = pCommand.ExecuteReader())
-                    {
-                        pTable.Load(pReader);
-                    }
-
-                    return pTable;
+                    DbParameter pParameter = pCommand.CreateParameter();
+                    pParameter.ParameterName = "@p" + i;
+                    pParameter.Value = pValues[i];
+                    pCommand.Parameters.Add(pParameter);
                 }
+
+                DataTable pTable = new DataTable();
+                using (DbDataReader pReader = pCommand.ExecuteReader())
+                {
+                    pTable.Load(pReader);
+                }
+
+                return pTable;
             }
         }
 
@@ -152,15 +146,15 @@ namespace EVLATEC.Tests
         }
 
         /// <summary>Adds an order as the office would have it, and returns its OrderID.</summary>
-        public static int AddOrder(string strStatus, DateTime dtStart, int nCharge, int nCustomerID = 1001, string strStartAddress = "서울 중구 세종대로 110", string strItem = "파렛트 10개")
+        public static int AddOrder(string strStatus, DateTime dtStart, int nCharge, int nCustomerID = 1001, string strStartAddress = "서울 중구 세종대로 110", string strItem = "파렛트 10개", string strConsolType = "독차", string strConsolMeter = "(선택)", string strConsolTon = "(선택)")
         {
             return Convert.ToInt32(Rows(
                 "INSERT INTO TBL_GLORY_TMS_Order (Shipping_CustomerID, Order_Status, Order_StartAddress, Order_EndAddress, Order_StartDate, Order_EndDate, " +
                 "Pay_ChargePrice, Order_Item, Order_CarWeight, Order_CarType, Order_ConsolType, Order_ConsolMeter, Order_ConsolTon, Order_StartDateTimeGubun, " +
                 "Order_StartDateHour, Order_StartDateMinute, Order_EndDateTimeGubun, Order_EndDateHour, Order_EndDateMinute, Order_StartLiftType, Order_EndLiftType, Pay_Gubun, RegisterDate) " +
-                "VALUES (@p0, @p1, @p2, '부산 중구 충장대로 20', @p3, @p3, @p4, @p5, '2.5톤', '윙바디', '독차', '(선택)', '(선택)', '오전', '9', '30', '오후', '3', '00', '수작업', '크레인', '선불', NOW()); " +
+                "VALUES (@p0, @p1, @p2, '부산 중구 충장대로 20', @p3, @p3, @p4, @p5, '2.5톤', '윙바디', @p6, @p7, @p8, '오전', '9', '30', '오후', '3', '00', '수작업', '크레인', '선불', NOW()); " +
                 "SELECT LAST_INSERT_ID()",
-                nCustomerID, strStatus, strStartAddress, dtStart.Date, nCharge, strItem).Rows[0][0]);
+                nCustomerID, strStatus, strStartAddress, dtStart.Date, nCharge, strItem, strConsolType, strConsolMeter, strConsolTon).Rows[0][0]);
         }
     }
 }
