@@ -341,7 +341,7 @@ namespace EVLATEC
             pGridColumns.Add(GetVisibleColumn(4, 100, "이름", "Name", HorzAlignment.Center, FormatType.None, ""));
             pGridColumns.Add(GetVisibleColumn(5, 100, "권한", "UserLevel", HorzAlignment.Center, FormatType.None, ""));
             pGridColumns.Add(GetVisibleColumn(6, 100, "아이디", "LoginID", HorzAlignment.Center, FormatType.None, ""));
-            pGridColumns.Add(GetVisibleColumn(7, 100, "비밀번호", "LoginPW", HorzAlignment.Center, FormatType.None, ""));
+            pGridColumns.Add(GetNonVisibleColumn("LoginPW"));
             pGridColumns.Add(GetVisibleColumn(8, 150, "연락처", "PhoneNumber", HorzAlignment.Center, FormatType.None, ""));
             pGridColumns.Add(GetVisibleColumn(9, 200, "이메일", "Email", HorzAlignment.Near, FormatType.None, ""));
             pGridColumns.Add(GetVisibleColumn(10, 250, "메모", "UserMemo", HorzAlignment.Near, FormatType.None, ""));

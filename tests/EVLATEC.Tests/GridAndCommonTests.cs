@@ -19,7 +19,8 @@ namespace EVLATEC.Tests
                 GridView pView = new GridView();
                 pMethod.Invoke(null, new object[] { pView.Columns });
                 Assert.True(pView.Columns.Count > 0, pMethod.Name);
-                Assert.All(pView.Columns, pColumn => Assert.True(pColumn.Visible && pColumn.VisibleIndex >= 0 && pColumn.Caption != "" && pColumn.FieldName != "", pMethod.Name));
+                // A login password stays bound to its column but is never shown.
+                Assert.All(pView.Columns, pColumn => Assert.True(pColumn.FieldName == "LoginPW" ? !pColumn.Visible : pColumn.Visible && pColumn.VisibleIndex >= 0 && pColumn.Caption != "" && pColumn.FieldName != "", pMethod.Name));
             }
 
             GridView pOrders = new GridView();
