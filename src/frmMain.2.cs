@@ -272,7 +272,7 @@ namespace EVLATEC
             {
                 // The status is fetched through GetOrderStatus by OrderID rather than taken from
                 // the grid's Order_Status cell. The check runs only after the user has confirmed.
-                string strOrderStatus = GetOrderStatus(GridViewOrder.GetFocusedRowCellValue("OrderID").ToString());
+                string strOrderStatus = GetOrderStatus(GridViewOrder.GetFocusedRowCellValue("OrderID")?.ToString());
 
                 // Only orders still in "접수" may be updated. Any other status stops here with no
                 // write.
@@ -426,7 +426,7 @@ namespace EVLATEC
         {
             if (MessageBox.Show("선택한 화물을 취소하시겠습니까?", "알림", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                string strOrderStatus = GetOrderStatus(GridViewOrder.GetFocusedRowCellValue("OrderID").ToString());
+                string strOrderStatus = GetOrderStatus(GridViewOrder.GetFocusedRowCellValue("OrderID")?.ToString());
 
                 // Cancelling is allowed only from "접수". Other statuses leave the row unchanged.
                 if (strOrderStatus != "접수")

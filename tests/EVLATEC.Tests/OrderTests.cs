@@ -123,16 +123,24 @@ namespace EVLATEC.Tests
             Assert.Equal("파렛트 10개", pRow["Order_Item"]);
         }
 
+        void AssertModifyAndCancelRefused()
+        {
+            Assert.Equal("접수상태 오더만 수정할 수 있습니다.\n확인 후 다시 실행해주세요!", Click("btnModify", Ui.Press(DialogResult.Yes), Ui.Press(DialogResult.OK))[1]);
+            Assert.Equal("접수상태의 오더만 시스템으로 취소할 수 있습니다.\n확인 후 다시 실행해주세요!", Click("btnCancel", Ui.Press(DialogResult.Yes), Ui.Press(DialogResult.OK))[1]);
+        }
+
         [Fact]
-        public void ModifyAndCancelRefuseAnOrderNoLongerReceived()
+        public void ModifyAndCancelRefuseAnOrderNoLongerReceivedOrNoRow()
         {
             int nOrderID = Db.AddOrder("접수", DateTime.Today, 12500);
+            // Not searched yet, so the grid has no row.
+            FillOrder(1);
+            AssertModifyAndCancelRefused();
+
             LoadRow(0);
             Db.Rows("UPDATE TBL_GLORY_TMS_Order SET Order_Status = @p0 WHERE OrderID = @p1", "완료", nOrderID);
             Control<TextEdit>("txtItem").Text = "변경된 화물";
-
-            Assert.Equal("접수상태 오더만 수정할 수 있습니다.\n확인 후 다시 실행해주세요!", Click("btnModify", Ui.Press(DialogResult.Yes), Ui.Press(DialogResult.OK))[1]);
-            Assert.Equal("접수상태의 오더만 시스템으로 취소할 수 있습니다.\n확인 후 다시 실행해주세요!", Click("btnCancel", Ui.Press(DialogResult.Yes), Ui.Press(DialogResult.OK))[1]);
+            AssertModifyAndCancelRefused();
 
             DataRow pRow = Stored().Single();
             Assert.Equal("완료", pRow["Order_Status"]);
