@@ -103,6 +103,7 @@ namespace EVLATEC
         {
             frmManagerConfig Config = new frmManagerConfig();
             Config.ShowDialog();
+            Config.Dispose();
         }
         #endregion
 

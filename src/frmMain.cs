@@ -431,6 +431,7 @@ namespace EVLATEC
                             // the picker closes. No other request can reload m_pXml while it reads
                             // pList.
                             m_pFormSelectAddress.ShowDialog();
+                            m_pFormSelectAddress.Dispose();
                         }
 
                         // Focus moves on after either the single match or the picker.
@@ -511,6 +512,7 @@ namespace EVLATEC
                             m_pPoint.Y = 140;
                             m_pFormSelectAddress.Location = m_pPoint;
                             m_pFormSelectAddress.ShowDialog();
+                            m_pFormSelectAddress.Dispose();
                         }
 
                         // Pricing is triggered only from the drop-off lookup, and only once both
