@@ -290,7 +290,7 @@ namespace EVLATEC
             pGridColumns.Add(GetVisibleColumn(0, 420, "주소", "주소", HorzAlignment.Near, FormatType.None, ""));
         }
 
-        public static void SetLocatoinDistanceTableGrid(GridColumnCollection pGridColumns)
+        public static void SetLocationDistanceTableGrid(GridColumnCollection pGridColumns)
         {
             GridColumn pColumn = new GridColumn();
 

@@ -520,7 +520,7 @@ namespace EVLATEC
             // GridViewOrder
             //
             this.GridViewOrder.OptionsView.ShowFooter = true;
-            this.GridViewOrder.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.GridViewOrder_RowCellStyle_1);
+            this.GridViewOrder.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.GridViewOrder_RowCellStyle);
             this.GridViewOrder.RowClick += new DevExpress.XtraGrid.Views.Grid.RowClickEventHandler(this.GridViewOrder_RowClick);
             //
             // frmMain
@@ -533,7 +533,7 @@ namespace EVLATEC
             this.Controls.Add(this.toolStrip1);
             this.Text = "화물 오더 관리";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmMain_FormClosing);
-            this.Load += new System.EventHandler(this.frmManagerOrder_Load);
+            this.Load += new System.EventHandler(this.frmMain_Load);
             this.toolStrip1.ResumeLayout(false);
             this.xtraTabPage1.ResumeLayout(false);
             this.xtraTabControl1.ResumeLayout(false);

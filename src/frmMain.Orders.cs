@@ -21,7 +21,7 @@ namespace EVLATEC
     public partial class frmMain : DevExpress.XtraEditors.XtraForm
     {
         #region GridView RowCellStyle, RowClick
-        private void GridViewOrder_RowCellStyle_1(object sender, DevExpress.XtraGrid.Views.Grid.RowCellStyleEventArgs e)
+        private void GridViewOrder_RowCellStyle(object sender, DevExpress.XtraGrid.Views.Grid.RowCellStyleEventArgs e)
         {
             DevExpress.XtraGrid.Views.Grid.GridView View = sender as DevExpress.XtraGrid.Views.Grid.GridView;
 
@@ -98,7 +98,7 @@ namespace EVLATEC
         }
         #endregion
 
-        #region Conifg Button Click
+        #region Config Button Click
         private void btnSetConfig_Click(object sender, EventArgs e)
         {
             frmManagerConfig Config = new frmManagerConfig();

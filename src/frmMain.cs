@@ -128,7 +128,7 @@ namespace EVLATEC
         #endregion
 
         #region frmMain_Load
-        private void frmManagerOrder_Load(object sender, EventArgs e)
+        private void frmMain_Load(object sender, EventArgs e)
         {
             SetInitOrderInfo();
             // Processes pending messages so the form can repaint between the slower startup steps.
