@@ -22,12 +22,9 @@ namespace EVLATEC
         /// </summary>
         public static void SetGridColumnConfigure(GridColumnCollection pGridColumnCollection, string strConfig)
         {
-            string strWidthConfig = "RowID^3^F|VihicleNumber^2^T|AllocateDate^1^T|FreightFee^0^T|FromAddress^4^T";
-            strWidthConfig = strConfig;
-
             // An empty config yields one empty entry, which matches only a column whose FieldName
             // is also empty.
-            string[] columnArray = strWidthConfig.Split('|');
+            string[] columnArray = strConfig.Split('|');
 
             // Every entry is rescanned for each column, so the cost is columns times entries.
             foreach (GridColumn fieldColumn in pGridColumnCollection)
@@ -159,8 +156,6 @@ namespace EVLATEC
 
         public static void SetOrderGrid(GridColumnCollection pGridColumns)
         {
-            GridColumn pColumn = new GridColumn();
-
             // RegisterDate is bound twice: this column shows only month-day and the next only
             // hour:minute of the same value.
             pGridColumns.Add(GetVisibleColumn(0, 48, "등록일", "RegisterDate", HorzAlignment.Center, FormatType.DateTime, "MM-dd"));
@@ -178,8 +173,6 @@ namespace EVLATEC
 
         public static void SetOrderHistoryGrid(GridColumnCollection pGridColumns)
         {
-            GridColumn pColumn = new GridColumn();
-         
             // Unlike the order grid, this grid splits RegisterDate into a full yyyy-MM-dd date and
             // an HH:mm time.
             pGridColumns.Add(GetVisibleColumn(0, 100, "등록일", "RegisterDate", HorzAlignment.Center, FormatType.DateTime, "yyyy-MM-dd"));
@@ -216,8 +209,6 @@ namespace EVLATEC
 
         public static void SetDistancePriceTableGrid(GridColumnCollection pGridColumns)
         {
-            GridColumn pColumn = new GridColumn();
-
             // In the price tables the FieldName equals the Korean caption. The bound data source
             // must expose columns with exactly these names, or the cells stay empty. N0 rounds any
             // fractional price to a whole number for display, e.g. 12.6 shows as "13".
@@ -239,8 +230,6 @@ namespace EVLATEC
 
         public static void SetCarTypePriceTableGrid(GridColumnCollection pGridColumns)
         {
-            GridColumn pColumn = new GridColumn();
-
             // Same vehicle columns and widths as the distance table. Only the first column
             // differs: it is a text column, centered, with no numeric format.
             pGridColumns.Add(GetVisibleColumn(0, 85, "차종", "차종", HorzAlignment.Center, FormatType.None, ""));
@@ -261,8 +250,6 @@ namespace EVLATEC
 
         public static void SetAddressPriceTableGrid(GridColumnCollection pGridColumns)
         {
-            GridColumn pColumn = new GridColumn();
-
             // The two address columns come first, which shifts every vehicle column one index
             // later than in the other price tables. These columns are also narrower, at 70 instead
             // of 82.
@@ -285,15 +272,11 @@ namespace EVLATEC
 
         public static void SetSelectAddressTableGrid(GridColumnCollection pGridColumns)
         {
-            GridColumn pColumn = new GridColumn();
-
             pGridColumns.Add(GetVisibleColumn(0, 420, "주소", "주소", HorzAlignment.Near, FormatType.None, ""));
         }
 
         public static void SetLocationDistanceTableGrid(GridColumnCollection pGridColumns)
         {
-            GridColumn pColumn = new GridColumn();
-
             pGridColumns.Add(GetVisibleColumn(0, 125, "상차지", "상차지", HorzAlignment.Near, FormatType.None, ""));
             pGridColumns.Add(GetVisibleColumn(1, 125, "하차지", "하차지", HorzAlignment.Near, FormatType.None, ""));
             // The adjustment ratio uses N0, so a fractional ratio is shown rounded to a whole
@@ -303,8 +286,6 @@ namespace EVLATEC
 
         public static void SetNationalPriceTableGrid(GridColumnCollection pGridColumns)
         {
-            GridColumn pColumn = new GridColumn();
-
             // Every column here uses FormatType.None, so distances and prices appear without
             // thousands separators, unlike the other price tables.
             pGridColumns.Add(GetVisibleColumn(0, 150, "지역", "지역", HorzAlignment.Center, FormatType.None, ""));
@@ -322,8 +303,6 @@ namespace EVLATEC
 
         public static void SetDepartmentTableGrid(GridColumnCollection pGridColumns)
         {
-            GridColumn pColumn = new GridColumn();
-
             // RowID is shown as the management number. The same binding is used in the user grid
             // below.
             pGridColumns.Add(GetVisibleColumn(0, 100, "관리번호", "RowID", HorzAlignment.Center, FormatType.None, ""));
@@ -332,8 +311,6 @@ namespace EVLATEC
 
         public static void SetUserTableGrid(GridColumnCollection pGridColumns)
         {
-            GridColumn pColumn = new GridColumn();
-
             pGridColumns.Add(GetVisibleColumn(0, 80, "관리번호", "RowID", HorzAlignment.Center, FormatType.None, ""));
             pGridColumns.Add(GetVisibleColumn(1, 80, "상태", "Status", HorzAlignment.Center, FormatType.None, ""));
             pGridColumns.Add(GetVisibleColumn(2, 100, "부서", "Department", HorzAlignment.Center, FormatType.None, ""));            
@@ -349,8 +326,6 @@ namespace EVLATEC
 
         public static void SetCustomerListGrid(GridColumnCollection pGridColumns)
         {
-            GridColumn pColumn = new GridColumn();
-
             pGridColumns.Add(GetVisibleColumn(0, 70, "관리번호", "CustomerID", HorzAlignment.Center, FormatType.None, ""));
             pGridColumns.Add(GetVisibleColumn(1, 150, "상호명", "BizCompanyName", HorzAlignment.Center, FormatType.None, ""));
             pGridColumns.Add(GetVisibleColumn(2, 120, "전화번호", "CustomerPhoneNumber", HorzAlignment.Center, FormatType.None, ""));
@@ -377,8 +352,6 @@ namespace EVLATEC
 
         public static void SetCustomerManListGrid(GridColumnCollection pGridColumns)
         {
-            GridColumn pColumn = new GridColumn();
-
             // Visible indexes start at 1 here, not 0.
             pGridColumns.Add(GetVisibleColumn(1, 80, "담당자명", "ManName", HorzAlignment.Center, FormatType.None, ""));
             pGridColumns.Add(GetVisibleColumn(2, 120, "전화번호", "ManPhoneNumber", HorzAlignment.Center, FormatType.None, ""));
@@ -389,8 +362,6 @@ namespace EVLATEC
 
         public static void SetDriverListGrid(GridColumnCollection pGridColumns)
         {
-            GridColumn pColumn = new GridColumn();
-
             // VisibleIndex 1 is skipped, so car number directly follows the driver ID.
             pGridColumns.Add(GetVisibleColumn(0, 80, "괸리번호", "DriverID", HorzAlignment.Center, FormatType.None, ""));
             pGridColumns.Add(GetVisibleColumn(2, 100, "차량번호", "CarNumber", HorzAlignment.Center, FormatType.None, ""));
@@ -416,8 +387,6 @@ namespace EVLATEC
 
         public static void SetOrderListGrid(GridColumnCollection pGridColumns)
         {
-            GridColumn pColumn = new GridColumn();
-
             pGridColumns.Add(GetVisibleColumn(0, 80, "오더번호", "OrderID", HorzAlignment.Center, FormatType.None, ""));
             pGridColumns.Add(GetVisibleColumn(1, 100, "상차일", "Order_StartDate", HorzAlignment.Center, FormatType.DateTime, "yyyy-MM-dd"));
             pGridColumns.Add(GetVisibleColumn(2, 60, "상태", "Order_Status", HorzAlignment.Center, FormatType.None, ""));
@@ -447,8 +416,6 @@ namespace EVLATEC
 
         public static void SetSelectCustomerListGrid(GridColumnCollection pGridColumns)
         {
-            GridColumn pColumn = new GridColumn();
-
             pGridColumns.Add(GetVisibleColumn(0, 120, "회사명", "BizCompanyName", HorzAlignment.Near, FormatType.None, ""));
             pGridColumns.Add(GetVisibleColumn(1, 90, "대표자", "BizBossName", HorzAlignment.Center, FormatType.None, ""));
             pGridColumns.Add(GetVisibleColumn(2, 100, "전화번호", "CustomerPhoneNumber", HorzAlignment.Center, FormatType.None, ""));
@@ -459,8 +426,6 @@ namespace EVLATEC
 
         public static void SetSelectDriverListGrid(GridColumnCollection pGridColumns)
         {
-            GridColumn pColumn = new GridColumn();
-
             pGridColumns.Add(GetVisibleColumn(0, 100, "차량번호", "CarNumber", HorzAlignment.Center, FormatType.None, ""));
             pGridColumns.Add(GetVisibleColumn(1, 60, "톤급", "CarWeight", HorzAlignment.Center, FormatType.None, ""));
             pGridColumns.Add(GetVisibleColumn(2, 60, "기사명", "DriverName", HorzAlignment.Center, FormatType.None, ""));

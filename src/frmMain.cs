@@ -152,7 +152,7 @@ namespace EVLATEC
 
             foreach (DataRow dr in Enum)
             {
-                cbxCarWeight.Properties.Items.Add(dr.Field<string>("Value").ToString());
+                cbxCarWeight.Properties.Items.Add(dr.Field<string>("Value"));
             }
 
             DevExpress.LookAndFeel.UserLookAndFeel.Default.SkinName = "Caramel";
@@ -210,7 +210,7 @@ namespace EVLATEC
             try
             {
                 // Embedded single quotes are doubled so they stay inside the SQL string literals.
-                m_strQuery = "SELECT * FROM TBL_GLORY_TMS_Order WHERE Shipping_CustomerID = '" + Convert.ToString(User.CustomerID).Replace("'", "''") + "' ";
+                m_strQuery = "SELECT * FROM TBL_GLORY_TMS_Order WHERE Shipping_CustomerID = '" + User.CustomerID.Replace("'", "''") + "' ";
 
                 // The "(전체)" entry contains this word, so choosing it drops the status filter.
                 if (cbxSearchOrderStatus.Text.Contains("전체") == false)
@@ -380,7 +380,6 @@ namespace EVLATEC
                         StreamReader sr = new StreamReader(resStream, Encoding.GetEncoding("utf-8"), true);
                         m_pXml.Load(sr);
 
-                        XmlElement pXmlElement = m_pXml.DocumentElement;
                         XmlNodeList pList = m_pXml.SelectNodes("/result/documents");
 
                         // With no match the method returns before moving focus, and the previous
@@ -473,7 +472,6 @@ namespace EVLATEC
                         StreamReader sr = new StreamReader(resStream, Encoding.GetEncoding("utf-8"), true);
                         m_pXml.Load(sr);
 
-                        XmlElement pXmlElement = m_pXml.DocumentElement;
                         XmlNodeList pList = m_pXml.SelectNodes("/result/documents");
 
                         if (pList.Count == 0)
