@@ -54,9 +54,8 @@ namespace EVLATEC
 
         private void txtSearchStartAddress_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Character 13 is Enter. The search handler gets this form as sender and a null
-            // EventArgs.
-            if( e.KeyChar == 13 )
+            // The search handler gets this form as sender and a null EventArgs.
+            if( e.KeyChar == Convert.ToChar(Keys.Enter) )
             {
                 btnSearch_Click(this, null);
             }
@@ -65,7 +64,7 @@ namespace EVLATEC
 
         private void txtSearchEndAddress_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == Convert.ToChar(Keys.Enter))
             {
                 btnSearch_Click(this, null);
             }
@@ -79,7 +78,7 @@ namespace EVLATEC
         /// </summary>
         private void cbxCarWeight_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == Convert.ToChar(Keys.Enter))
             {
                 cbxCarType.Focus();
             }
@@ -87,7 +86,7 @@ namespace EVLATEC
 
         private void cbxCarType_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == Convert.ToChar(Keys.Enter))
             {
                 rdoPayGubun.Focus();
             }
@@ -95,7 +94,7 @@ namespace EVLATEC
 
         private void rdoPayGubun_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == Convert.ToChar(Keys.Enter))
             {
                 txtPayChargePrice.Focus();
             }
@@ -103,7 +102,7 @@ namespace EVLATEC
 
         private void txtPayChargePrice_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == Convert.ToChar(Keys.Enter))
             {
                 txtItem.Focus();
             }
@@ -111,7 +110,7 @@ namespace EVLATEC
 
         private void txtItem_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == Convert.ToChar(Keys.Enter))
             {
                 rdoConsolType.Focus();
             }
@@ -119,7 +118,7 @@ namespace EVLATEC
 
         private void rdoConsolType_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == Convert.ToChar(Keys.Enter))
             {
                 rdoStartLiftType.Focus();
             }
@@ -127,7 +126,7 @@ namespace EVLATEC
 
         private void rdoStartLiftType_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == Convert.ToChar(Keys.Enter))
             {
                 dateStartDate.Focus();
             }
@@ -135,7 +134,7 @@ namespace EVLATEC
 
         private void dateStartDate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == Convert.ToChar(Keys.Enter))
             {
                 rdoEndLiftType.Focus();
             }
@@ -143,7 +142,7 @@ namespace EVLATEC
 
         private void rdoEndLiftType_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == Convert.ToChar(Keys.Enter))
             {
                 dateEndDate.Focus();
             }
@@ -151,7 +150,7 @@ namespace EVLATEC
 
         private void dateEndDate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == Convert.ToChar(Keys.Enter))
             {
                 btnSave.Focus();
             }
