@@ -148,9 +148,9 @@ namespace EVLATEC
             cbxCarWeight.Properties.Items.Clear();
             // Field<int> throws on a DBNull, so every code row in this group needs a CodeOrder.
             // The boxes list values in CodeOrder order, not in table order.
-            var Enum = CommonStatic.CodeDataTable.AsEnumerable().Where(tempDataRow => tempDataRow.Field<string>("GroupID") == "차량톤수").OrderBy(tempDataRow => tempDataRow.Field<int>("CodeOrder"));
+            var pCarWeightRows = CommonStatic.CodeDataTable.AsEnumerable().Where(tempDataRow => tempDataRow.Field<string>("GroupID") == "차량톤수").OrderBy(tempDataRow => tempDataRow.Field<int>("CodeOrder"));
 
-            foreach (DataRow dr in Enum)
+            foreach (DataRow dr in pCarWeightRows)
             {
                 cbxCarWeight.Properties.Items.Add(dr.Field<string>("Value"));
             }
